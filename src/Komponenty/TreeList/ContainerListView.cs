@@ -55,7 +55,7 @@ namespace SelroTro.Komponenty.TreeList
             lista.Dock = DockStyle.Fill;
             lista.SelectedIndexChanged += (s, e) => PrzepiszZaznaczenie();
             lista.ItemChecked += Lista_ItemChecked;
-            lista.ColumnClick += (s, e) => Sort(IndeksKolumny(e.Column), sortKolumna != IndeksKolumny(e.Column) || !sortRosnaco, true);
+            lista.ColumnClick += (s, e) => Sort(e.Column, sortKolumna != e.Column || !sortRosnaco, true);
             lista.KeyDown += (s, e) => OnKeyDown(e);
             lista.DoubleClick += (s, e) => OnDoubleClick(e);
             lista.Resize += (s, e) => DopasujKolumnyFill();
@@ -285,11 +285,6 @@ namespace SelroTro.Komponenty.TreeList
                 yield return item;
                 foreach (var dziecko in Wszystkie(item.Items)) yield return dziecko;
             }
-        }
-
-        private int IndeksKolumny(int kolumnaListy)
-        {
-            return kolumnaListy;
         }
 
         /// <summary>
