@@ -126,6 +126,7 @@ namespace SelroTro.ObiektyDanych
         private decimal cena;
         private decimal rabat;
         private readonly decimal vatProcent;
+        private readonly decimal kursWaluty;
         private readonly string wyliczanieUjemnegoRabatu;
 
         public CLArtykulWKoszyku(CLArtykul artykul, decimal ilosc, char docelowo, string nazwa, int nrWaluty, string wylRabatu,
@@ -149,6 +150,7 @@ namespace SelroTro.ObiektyDanych
             StanWz = stanWz;
             decimal vat;
             vatProcent = rodzKraj == "K" && StawkiVat.ZwrocWartoscVat().TryGetValue(nrStawkiVat, out vat) ? vat : 0;
+            if (!KursExportowy.ZwrocKursyExportowe().TryGetValue(nrWaluty, out kursWaluty) || kursWaluty == 0) kursWaluty = 1;
             Cena = artykul.CenaDetaliczna;
         }
 
@@ -198,10 +200,8 @@ namespace SelroTro.ObiektyDanych
         {
             get
             {
-                decimal kurs;
-                if (!KursExportowy.ZwrocKursyExportowe().TryGetValue(NrWaluty, out kurs) || kurs == 0) kurs = 1;
                 ArtykulMagazyn mag;
-                decimal cenaZakupu = Artykul.Magazyny.TryGetValue(Artykul.NrMagazynu, out mag) ? mag.CenaZakupuFIFO / kurs : 0;
+                decimal cenaZakupu = Artykul.Magazyny.TryGetValue(Artykul.NrMagazynu, out mag) ? mag.CenaZakupuFIFO / kursWaluty : 0;
                 if (Artykul.MarzaMinimalna >= 100) return 0;
                 return Zaokraglij(cenaZakupu / (1 - Artykul.MarzaMinimalna / 100));
             }

@@ -318,7 +318,6 @@ namespace SelroTro.Komponenty.TreeList
                 var lvi = new ListViewItem(new string('\u00A0', poziom * 4) + item.Text) { Tag = item, UseItemStyleForSubItems = false };
                 for (int i = 1; i < Math.Max(Columns.Count, 1); i++) lvi.SubItems.Add("");
                 item.Widok = lvi;
-                for (int i = 1; i < item.SubItems.Lista.Count && i < lvi.SubItems.Count; i++) item.SubItems.Lista[i].Pokaz();
                 item.PokazKolory();
                 lvi.Checked = item.CheckBoxState == CheckState.Checked;
                 lvi.Selected = SelectedItems.Lista.Contains(item);
