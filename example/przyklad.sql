@@ -2,7 +2,7 @@
 insert into uzytkownik values (1, 'Kowalski Jan', true), (2, 'Nowak Anna', false);
 insert into uzytkownik_prawo select 1, k from unnest(array['KWP','PRC','PRS','SMM','SCZ','SWD','HLZ','WUP','WZR','RUI','RZU','GWP','WZI','WZC','WEN','FEC','FEN','RZC']) k;
 insert into ustawienie values ('NettoBrutto', 'T'), ('Galvavex', 'N'), ('KsztaltowanieCenyRabat', 'T'), ('WalutaDomyslna', '1'),
-    ('MarzaNarzut', 'MARZA'), ('SposobPodsumowania', '0'), ('AktualnieWybranaFilia', '1'), ('StanLimit', '25'), ('DodatkoweStany', 'T');
+    ('MarzaNarzut', 'MARZA'), ('SposobPodsumowania', '0'), ('AktualnieWybranaFilia', '1'), ('DodatkoweStany', 'T');
 insert into dzien_wolny values ('2026-12-24'), ('2026-12-25');
 insert into modul values ('DostawcyOnline');
 insert into stawka_vat values (1, '23', '23%', 23), (2, '8', '8%', 8), (3, '0', '0%', 0);

@@ -1713,6 +1713,7 @@ namespace SelroTro.FormatkiOgolne
                 }
 
                 PrzeliczMarze();
+                marza_old = decimal.Parse(edMarza.Text.Replace(" ", ""));
                 UstawPanelePromocjaDostawa();
             }
             catch (Exception ex)

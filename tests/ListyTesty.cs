@@ -45,7 +45,7 @@ namespace SelroTro.Testy
                 lista.Columns[1].Visible = false;
                 Assert.Equal(0, widok.Columns[1].Width);
 
-                lista.Columns[0].Width = 123;
+                widok.Columns[0].Width = 123;
                 lista.ZapiszKonfigKolumn();
                 lista.Columns[0].Width = 50;
                 lista.UstawKolumny();

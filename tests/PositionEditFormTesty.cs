@@ -161,6 +161,7 @@ namespace SelroTro.Testy
                 Assert.Equal(DialogResult.OK, fm.DialogResult);
             }
             Assert.Equal(1m, Wartosc("select ilosc from pozycja where poz_id = 2").ToDecimal());
+            Assert.Equal(20.70m, Wartosc("select vat from pozycja where poz_id = 2").ToDecimal());
         }
 
         [Fact]
@@ -177,6 +178,7 @@ namespace SelroTro.Testy
                 Assert.Equal(DialogResult.OK, fm.DialogResult);
             }
             Assert.Equal("na jutro", Wartosc("select uwagi from pozycja where poz_id = 4"));
+            Assert.Equal(43.70m, Wartosc("select vat from pozycja where poz_id = 4").ToDecimal());
             using (var fm = new PositionEditForm(pozycja, CLKontrahent.Wczytaj(1), true, false, artk, 5, false, "O", 1))
             {
                 Pole<NumericUpDown>(fm, "edIlosc").Value = 0;
@@ -197,6 +199,7 @@ namespace SelroTro.Testy
             }
             Assert.Equal(3m, Wartosc("select ilosc from pozycja where poz_id = 2").ToDecimal());
             Assert.Equal(1m, Wartosc("select ilosc from pozycja where poz_id > 100 and dokmag_id = 2").ToDecimal());
+            Assert.Equal(62.10m, Wartosc("select vat from pozycja where poz_id = 2").ToDecimal());
             using (var fm = Formatka(6, "Z"))
                 Assert.Equal(6m, Pole<NumericUpDown>(fm, "edIlosc").Maximum);
         }
@@ -214,6 +217,8 @@ namespace SelroTro.Testy
                     ((Button)f.Controls.Find("btWybierz", true)[0]).PerformClick();
                 });
                 Assert.Equal("35.56", Pole<TextBox>(fm, "edMarza").Text);
+                Wywolaj(fm, "edMarza_Leave", null, EventArgs.Empty);
+                Assert.Equal("  90.00", Pole<TextBox>(fm, "edCena").Text);
                 Assert.Equal(1, fm.Artk.PozIdPz);
                 var okna = Odpowiadaj(() => Wywolaj(fm, "btLogZamowien_Click"), DialogResult.OK);
                 Assert.Equal(new[] { "Uwaga" }, okna);

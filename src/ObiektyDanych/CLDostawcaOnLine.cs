@@ -86,9 +86,9 @@ namespace SelroTro.ObiektyDanych
     public static class CLPozycjaZamowienia
     {
         /// <summary>
-        /// Największy stan pokazywany liczbą (ustawienie StanLimit); wyższy jest pokazywany opisem.
+        /// Największy stan pokazywany liczbą; wyższy jest pokazywany opisem "ponad 25" (komunikat 639).
         /// </summary>
-        public static decimal stanLimit { get { return CLOgolne.Ustawienie("StanLimit", "25").ToDecimal(); } }
+        public const decimal stanLimit = 25;
 
         public static bool CzyKlientMaDodatkoweStany()
         {

@@ -182,7 +182,7 @@ namespace SelroTro.Zwrotnica
             if (Baza.Wartosc("select count(*) from pozycja where poz_id = @p0 and not usunieta", pozId).ToInt() == 0) return 0;
             if (ilosc < wydana.ToDecimal()) return -1;
             Baza.Wykonaj("update pozycja set uwagi = @p1, ilosc = @p2, cena = @p3, rabat = @p4, docelowo = @p5, nazwa = @p6, uzyt_id = @p7, sztywna_cena = @p8, " +
-                "status = @p9, data_modyfikacji = now() where poz_id = @p0", pozId, uwagi, ilosc, cena, rabat, docel, nazwa, uzytId, sztywna, status);
+                "status = @p9, vat = " + SqlVat("@p3", "@p2", "nr_stawki_vat") + ", data_modyfikacji = now() where poz_id = @p0", pozId, uwagi, ilosc, cena, rabat, docel, nazwa, uzytId, sztywna, status);
             return 1;
         }
 
@@ -206,10 +206,18 @@ namespace SelroTro.Zwrotnica
                 pozId, iloscStara, iloscNowa, cena, vatNowej, rabat, nazwa, sztywna, docel, uzytId) == 3;
         }
 
-        internal const string SqlRozdziel =
-            "update pozycja set ilosc = @p1 - @p2, data_modyfikacji = now() where poz_id = @p0 and ilosc = @p1 and not usunieta; " +
+        /// <summary>
+        /// Wyrażenie SQL na kwotę VAT pozycji: cena netto × ilość × stawka VAT / 100, zaokrąglone do groszy.
+        /// </summary>
+        internal static string SqlVat(string cena, string ilosc, string stawka)
+        {
+            return "round(" + cena + " * " + ilosc + " * (select v.wartosc from stawka_vat v where v.nr_stawki = " + stawka + ") / 100, 2)";
+        }
+
+        internal static readonly string SqlRozdziel =
+            "update pozycja set ilosc = @p1 - @p2, vat = " + SqlVat("cena", "(@p1 - @p2)", "nr_stawki_vat") + ", data_modyfikacji = now() where poz_id = @p0 and ilosc = @p1 and not usunieta; " +
             "insert into pozycja (doksp_id, dokmag_id, art_id, nr_magazynu, ilosc, cena, rabat, vat, nr_stawki_vat, nazwa, sztywna_cena, docelowo, uwagi, znacznik, status, rodzaj_art, cena_zakupu, uzyt_id) " +
-            "select doksp_id, dokmag_id, art_id, nr_magazynu, @p2, cena, rabat, vat, nr_stawki_vat, nazwa, sztywna_cena, docelowo, uwagi, znacznik, status, rodzaj_art, cena_zakupu, uzyt_id " +
+            "select doksp_id, dokmag_id, art_id, nr_magazynu, @p2, cena, rabat, " + SqlVat("cena", "@p2", "nr_stawki_vat") + ", nr_stawki_vat, nazwa, sztywna_cena, docelowo, uwagi, znacznik, status, rodzaj_art, cena_zakupu, uzyt_id " +
             "from pozycja where poz_id = @p0 and ilosc = @p1 - @p2; update pozycja set ";
 
         /// <summary>
@@ -309,7 +317,7 @@ namespace SelroTro.Zwrotnica
             string dokumentDresowy, out LokalizacjaZwroty[] lokalizacje)
         {
             lokalizacje = new LokalizacjaZwroty[0];
-            object stara = Baza.Wartosc("update pozycja n set ilosc = @p3, uzyt_id = @p4, data_modyfikacji = now() from pozycja s " +
+            object stara = Baza.Wartosc("update pozycja n set ilosc = @p3, vat = " + ZWPozycje.SqlVat("n.cena", "@p3", "n.nr_stawki_vat") + ", uzyt_id = @p4, data_modyfikacji = now() from pozycja s " +
                 "where n.poz_id = @p2 and s.poz_id = n.poz_id and n.dokmag_id = @p0 and n.doksp_id = @p1 and not n.usunieta returning s.ilosc", dokmagId, dokspId, pozId, ilosc, uzytId);
             if (stara == null) return false;
             lokalizacje = ZWPozycje.ZwrocNaStan(pozId, stara.ToDecimal() - ilosc);

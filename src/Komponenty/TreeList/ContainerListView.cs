@@ -59,6 +59,7 @@ namespace SelroTro.Komponenty.TreeList
             lista.KeyDown += (s, e) => OnKeyDown(e);
             lista.DoubleClick += (s, e) => OnDoubleClick(e);
             lista.Resize += (s, e) => DopasujKolumnyFill();
+            lista.ColumnWidthChanged += (s, e) => { if (!przebudowa && e.ColumnIndex < Columns.Count && Columns[e.ColumnIndex].Visible) Columns[e.ColumnIndex].width = lista.Columns[e.ColumnIndex].Width; };
             Controls.Add(lista);
         }
 
@@ -380,7 +381,7 @@ namespace SelroTro.Komponenty.TreeList
     public class ContainerListViewColumnHeader
     {
         private string text = "";
-        private int width = 90;
+        internal int width = 90;
         private bool visible = true;
         internal ContainerListView Wlasciciel;
 
