@@ -1,7 +1,9 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using AutoMapper;
 using SelroTro.FormatkiOgolne;
@@ -22,6 +24,9 @@ namespace SelroTro.Przyklad
         [STAThread]
         private static int Main(string[] args)
         {
+            // The program's users run it in Polish; set the culture before any form, as their machines have it.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("pl-PL");
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture;
             Application.EnableVisualStyles();
             Mapper.Initialize(cfg => cfg.AddProfile<OnlineSupplierProfile>());
             CLUzytkownik.Uzytkownik = CLUzytkownik.Wczytaj(int.Parse(ConfigurationManager.AppSettings["UzytId"]));
@@ -66,7 +71,8 @@ namespace SelroTro.Przyklad
                 case "FmPozycjaUwagi":
                     CLPozycja poz = CLPozycja.Wczytaj(liczba(1));
                     CLArtykul art = new CLArtykul(poz.ArtId);
-                    var fmUwagi = new FmPozycjaUwagi(poz.Ilosc, poz.Uwagi, art.PrefiksIndeks, art.Nazwa, poz.DokumentSp?.Numer ?? "", poz.UzytId);
+                    var fmUwagi = new FmPozycjaUwagi(poz.Ilosc, poz.Uwagi, art.PrefiksIndeks, art.Nazwa,
+                        Baza.Wartosc("select k.skrot from dokument d join kontrahent k on k.kontr_id = d.kontr_id where d.doksp_id = @p0", poz.DokspId)?.ToString() ?? "", poz.UzytId);
                     if (fmUwagi.ShowDialog() == DialogResult.OK) Console.WriteLine("Ilość: " + fmUwagi.Ilosc + ", uwagi: " + fmUwagi.Uwagi);
                     return 0;
                 case "FmPrefiksy":
@@ -78,8 +84,8 @@ namespace SelroTro.Przyklad
                         new OptionButton { Label = "Usuń", Action = () => { Console.WriteLine("Usuń"); return true; } });
                     return 0;
                 case "FmPytanieCena":
-                    forma = new FmPytanieCena(arg(1) != "N");
-                    break;
+                    Console.WriteLine("Odpowiedź: " + new FmPytanieCena(arg(1) != "N").ShowDialog());
+                    return 0;
                 case "FmStanCena":
                     var artykuly = args.Skip(1).Select(a => new CLArtykul(int.Parse(a))).ToList();
                     var fmStan = new FmStanCena(artykuly[0], true, artykuly, artykuly.Count == 1);

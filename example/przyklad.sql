@@ -31,7 +31,9 @@ insert into pozycja (poz_id, doksp_id, dokmag_id, art_id, nr_magazynu, ilosc, ce
     (3, 4, 0, 2, 1, 2, 190.00, 5, 87.40, 1, 'Klocki hamulcowe', 'N', 120.00, 0, 1, '', 0),
     (4, 5, 0, 1, 1, 3, 95.00, 5, 65.55, 1, 'Filtr oleju', 'N', 60.00, 0, 1, '', 2),
     (5, 6, 0, 1, 1, 5, 61.00, 0, 70.15, 1, 'Filtr oleju', 'W', 61.00, 5, 1, '', 0),
-    (6, 3, 2, 2, 1, 1, 200.00, 0, 46.00, 1, 'Klocki hamulcowe', 'N', 120.00, 0, 1, '', 16);
+    (6, 3, 2, 2, 1, 1, 200.00, 0, 46.00, 1, 'Klocki hamulcowe', 'N', 120.00, 0, 1, '', 16),
+    (7, 3, 2, 1, 1, 20, 90.00, 10, 414.00, 1, 'Filtr oleju', 'N', 60.00, 0, 1, '', 0),
+    (8, 3, 2, 1, 1, 1, 90.00, 10, 20.70, 1, 'Filtr oleju', 'N', 60.00, 0, 1, '', 0);
 insert into pozycja_zrodlo values (2, 1, 4);
 insert into blokada_dostawy values (1, 'WZ/5/2026', 'FA/5/2026', 4);
 insert into zaliczka values (2, 50.00);
