@@ -71,8 +71,7 @@ namespace SelroTro.Przyklad
                 case "FmPozycjaUwagi":
                     CLPozycja poz = CLPozycja.Wczytaj(liczba(1));
                     CLArtykul art = new CLArtykul(poz.ArtId);
-                    var fmUwagi = new FmPozycjaUwagi(poz.Ilosc, poz.Uwagi, art.PrefiksIndeks, art.Nazwa,
-                        Baza.Wartosc("select k.skrot from dokument d join kontrahent k on k.kontr_id = d.kontr_id where d.doksp_id = @p0", poz.DokspId)?.ToString() ?? "", poz.UzytId);
+                    var fmUwagi = new FmPozycjaUwagi(poz.Ilosc, poz.Uwagi, art.PrefiksIndeks, art.Nazwa, KontrahentDokumentu(poz.DokspId)?.Skrot ?? "", poz.UzytId);
                     if (fmUwagi.ShowDialog() == DialogResult.OK) Console.WriteLine("Ilość: " + fmUwagi.Ilosc + ", uwagi: " + fmUwagi.Uwagi);
                     return 0;
                 case "FmPrefiksy":
@@ -130,6 +129,15 @@ namespace SelroTro.Przyklad
         }
 
         /// <summary>
+        /// Kontrahent dokumentu albo null, gdy dokument go nie ma.
+        /// </summary>
+        private static CLKontrahent KontrahentDokumentu(int dokspId)
+        {
+            object kontrId = Baza.Wartosc("select kontr_id from dokument where doksp_id = @p0", dokspId);
+            return kontrId == null ? null : CLKontrahent.Wczytaj(kontrId.ToInt());
+        }
+
+        /// <summary>
         /// PositionEditForm &lt;poz_id&gt; &lt;rodzaj dokumentu&gt; [P = proforma] albo PositionEditForm NOWA &lt;proforma&gt; &lt;art_id&gt;.
         /// </summary>
         private static int EdytujPozycje(string[] args)
@@ -138,7 +146,7 @@ namespace SelroTro.Przyklad
             if (args[1] == "NOWA")
             {
                 int profId = int.Parse(args[2]);
-                CLKontrahent kontrahentProformy = CLKontrahent.Wczytaj(Baza.Wartosc("select kontr_id from dokument where doksp_id = @p0", profId).ToInt());
+                CLKontrahent kontrahentProformy = KontrahentDokumentu(profId);
                 CLArtykul artykul = CLArtykul.ZwrocArtykul(int.Parse(args[3]), kontrahentProformy.Kontr_id, kontrahentProformy.Nr_waluty, true, 0);
                 var artk = new CLArtykulWKoszyku(artykul, 1, 'N', artykul.Nazwa, kontrahentProformy.Nr_waluty, kontrahentProformy.Wyliczanie_ujemnego_rabatu, 0,
                     artykul.NrStawkiVat, kontrahentProformy.Rodzaj_kraj, DateTime.Now, CLUzytkownik.Uzytkownik.NazwiskoImie, CLUzytkownik.Uzytkownik.Uzyt_id, 0,
@@ -148,8 +156,7 @@ namespace SelroTro.Przyklad
             else
             {
                 CLPozycja pozycja = CLPozycja.Wczytaj(int.Parse(args[1]));
-                object kontrId = Baza.Wartosc("select kontr_id from dokument where doksp_id = @p0", pozycja.DokspId);
-                CLKontrahent kontrahent = kontrId == null ? null : CLKontrahent.Wczytaj(kontrId.ToInt());
+                CLKontrahent kontrahent = KontrahentDokumentu(pozycja.DokspId);
                 bool proforma = args.Length > 3 && args[3] == "P";
                 CLArtykulWKoszyku artk = null;
                 // Orders and corrections take the article and its price state from the caller.
