@@ -25,9 +25,12 @@ namespace SelroTro.FormatkiOgolne
 
             try
             {
-                // Image.FromFile keeps the file open for as long as the image lives. A missing
-                // file, a bad path or a file GDI+ cannot read all end in the catch below.
-                this.pbGrafika.Image = Image.FromFile(sciezka);
+                // Image.FromFile keeps the file open for as long as the image lives, so the image
+                // is disposed with the form. A missing file, a bad path or a file GDI+ cannot read
+                // all end in the catch below.
+                Image obraz = Image.FromFile(sciezka);
+                this.pbGrafika.Image = obraz;
+                this.Disposed += (s, e) => obraz.Dispose();
             }
             catch
             {

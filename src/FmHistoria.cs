@@ -146,6 +146,8 @@ namespace SelroTro.FormatkiOgolne
                 Application.DoEvents();
                 Thread.Sleep(100);
             }
+            // Without loaded details (a failed load) there is nothing to show.
+            if (slownik_zmian == null) return;
 
             Dictionary<string, string> akt_rekord2 = null;
             if (akt_rekord != null)
@@ -218,8 +220,9 @@ namespace SelroTro.FormatkiOgolne
                 if (nazwa.ToLower() == "uzyt_id")
                 {
                     // The filter stays on the shared DefaultView afterwards, and each use sets it
-                    // again. An id with no matching user shows as, for example, "brak (17)".
-                    ListaUzyt.DefaultView.RowFilter = "uzyt_id=" + wart_nowa;
+                    // again. An id with no matching user shows as, for example, "brak (17)"; an
+                    // empty one filters on 0 and shows as "brak ()".
+                    ListaUzyt.DefaultView.RowFilter = "uzyt_id=" + wart_nowa.ToInt();
                     if (ListaUzyt.DefaultView.Count > 0)
                     {
                         item.SubItems[1].Text = ListaUzyt.DefaultView[0]["nazwisko_imie"].ToString();
@@ -255,7 +258,7 @@ namespace SelroTro.FormatkiOgolne
                 ContainerListViewItem item2 = item.Items.Add(Teksty.ZwrocTekst(137) + ":");
                 if (nazwa.ToLower() == "uzyt_id")
                 {
-                    ListaUzyt.DefaultView.RowFilter = "uzyt_id=" + wart_stara; 
+                    ListaUzyt.DefaultView.RowFilter = "uzyt_id=" + wart_stara.ToInt();
                     if (ListaUzyt.DefaultView.Count > 0)
                     {
                         item2.SubItems[1].Text = ListaUzyt.DefaultView[0]["nazwisko_imie"].ToString();
@@ -301,7 +304,7 @@ namespace SelroTro.FormatkiOgolne
                         ContainerListViewItem item = tvSzczegoly.Items.Add(nazwa[0].ToString().ToUpper() + nazwa.Substring(1));
                         if (nazwa.ToLower() == "uzyt_id")
                         {
-                            ListaUzyt.DefaultView.RowFilter = "uzyt_id=" + akt_rekord2[nazwa];
+                            ListaUzyt.DefaultView.RowFilter = "uzyt_id=" + akt_rekord2[nazwa].ToInt();
                             if (ListaUzyt.DefaultView.Count > 0)
                             {
                                 item.SubItems[1].Text = ListaUzyt.DefaultView[0]["nazwisko_imie"].ToString();
@@ -310,6 +313,10 @@ namespace SelroTro.FormatkiOgolne
                             {
                                 item.SubItems[1].Text = "brak (" + akt_rekord2[nazwa] + ")";
                             }
+                        }
+                        else if (!ObiektyDanych.CLAkcja.SprawdzPrawo("KWP") && nazwa.ToLower() == "pesel")
+                        {
+                            item.SubItems[1].Text = "***********";
                         }
                         else
                         {
@@ -382,7 +389,10 @@ namespace SelroTro.FormatkiOgolne
         /// <param name="e">Obiekt odpowiadający za parametry eventu.</param>
         private void bwSzczegoly_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            List<DataTable> ldt = (List<DataTable>)e.Result;
+            // A failed load is shown, and the wait still ends with no details.
+            if (e.Error != null)
+                Teksty.Blad(e.Error.Message);
+            List<DataTable> ldt = e.Error == null ? (List<DataTable>)e.Result : new List<DataTable>();
 
             // With no tables, slownik_zmian stays unset, but the flag below is still raised.
             if (ldt.Count > 0)

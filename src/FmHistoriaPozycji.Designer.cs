@@ -1477,7 +1477,7 @@ namespace SelroTro.FormatkiOgolne
             // btHistoria
             // 
             btHistoria.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            btHistoria.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            btHistoria.DialogResult = System.Windows.Forms.DialogResult.None;
             btHistoria.Location = new System.Drawing.Point(12, 710);
             btHistoria.Name = "btHistoria";
             btHistoria.Size = new System.Drawing.Size(104, 23);

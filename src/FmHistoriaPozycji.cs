@@ -159,8 +159,8 @@ namespace SelroTro.FormatkiOgolne
             // The nested dialog is opened for the selected outflow's position (poz_id stored in
             // Id). It uses the default dataTerminalsHandling of false, so it never adds the
             // warehouse tab.
-            FmHistoriaPozycji ho = new FmHistoriaPozycji(tvRozchod.SelectedItems[0].Id);
-            ho.ShowDialog();
+            using (FmHistoriaPozycji ho = new FmHistoriaPozycji(tvRozchod.SelectedItems[0].Id))
+                ho.ShowDialog();
         }
         private void btHistoria_Click(object sender, EventArgs e)
         {
@@ -310,10 +310,10 @@ namespace SelroTro.FormatkiOgolne
             tcPozycja.SelectedTab = pageDostawa;
 
             int daneIndex = 1;
-            // With more than six entries the article summary is read from entry 7, otherwise from
-            // entry 1. The entry holds at least four pipe-separated fields: article, quantity on
+            // With more than seven entries the article summary is read from entry 7, otherwise
+            // from entry 1. The entry holds at least four pipe-separated fields: article, quantity on
             // document, quantity in delivery and quantity left in stock.
-            if (dane.Length > 6)
+            if (dane.Length > 7)
                 daneIndex = 7;
             string[] infoArtykul = dane[daneIndex].Split('|');
             lbArtykulDost.Text = infoArtykul[0];
@@ -365,17 +365,15 @@ namespace SelroTro.FormatkiOgolne
             var cenaZakupu = decimal.Parse(odpowiedz[0], nfi);
             var cenaSprzedazyDetal = decimal.Parse(odpowiedz[1], nfi);
             decimal rabat = odpowiedz[2].ToDecimal();
-            // The field is parsed as a short, so a value outside -32768..32767 throws
-            // OverflowException even though the result is stored in an int.
-            int identyfikatorArtykulu = short.Parse(odpowiedz[3]);
+            int identyfikatorArtykulu = int.Parse(odpowiedz[3]);
 
             string indeksPytanie = pytanie[0];
             lblZamowienieWynik.Text = Teksty.ZwrocTekst(1812);
 
-            // A response with more than seven fields carries a substitute article in fields 7 and
+            // A response with more than eight fields carries a substitute article in fields 7 and
             // 8 (prefix, index). The response row then shows the substitute instead of the
             // requested index, and the result text changes.
-            if (odpowiedz.Length > 7)
+            if (odpowiedz.Length > 8)
             {
                 string _prefiksZastepczy = odpowiedz[7];
                 string _indeksZastepczy = odpowiedz[8];

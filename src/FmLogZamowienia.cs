@@ -46,15 +46,15 @@ namespace SelroTro.FormatkiOgolne
             decimal detal = decimal.Parse( dane3[0], culture );
             decimal cenaZakupu = decimal.Parse(dane3[1], culture);
             dane3[2].ToDecimal();
-            // The quantity uses the current culture and must fit in a short.
-            short iloscZam = short.Parse( dane3[3]);
+            // The quantity uses the current culture.
+            int iloscZam = int.Parse( dane3[3]);
 
             string prefiksIndeks = dane2[0];
             
             edInfo.Text = "Zamówiono artykuł";
-            // More than seven fields means a replacement was ordered; its prefix and index, fields
+            // More than eight fields means a replacement was ordered; its prefix and index, fields
             // 7 and 8, are joined for the answer row.
-            if (dane3.Length > 7)
+            if (dane3.Length > 8)
             {
                 // To zastępnik!
                 string zastPref = dane3[7];

@@ -256,11 +256,9 @@ namespace SelroTro.FormatkiOgolne
             // Example: id 512 gives "<temp>\512.pdf"; File.Create overwrites an earlier copy with
             // the same id.
             var pathTmp = Path.GetTempPath() + key.ToString() + ".pdf";
-            var pdfFile = CLArtykul.KatalogProfi.Pdf(key);
-
-            FileStream fileStream = File.Create(pathTmp);
-            pdfFile.CopyTo(fileStream);
-            fileStream.Close();
+            using (var pdfFile = CLArtykul.KatalogProfi.Pdf(key))
+            using (FileStream fileStream = File.Create(pathTmp))
+                pdfFile.CopyTo(fileStream);
             try
             {
                 Process fileopener = new Process();

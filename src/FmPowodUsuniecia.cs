@@ -42,6 +42,7 @@ namespace SelroTro.FormatkiOgolne
                     case 1: this.Text = "Musi zostać podana przyczyna usunięcia pozycji zeskanowanej!"; break;
                     case 2: this.Text = "Musi zostać podana przyczyna usunięcia braku!"; break;
                     case 3: this.Text = "Musi zostać podana przyczyna usunięcia plusa!"; break;
+                    case 5: this.Text = "Musi zostać podany komentarz do zwrotu plusa do dostawcy!"; break;
                     case 6: this.Text = "Musi zostać podana przyczyna usunięcia dokumentu kasowego!"; break;
                 }
             }

@@ -145,6 +145,16 @@ namespace SelroTro.FormatkiOgolne
             // 
             this.edIlosc.DecimalPlaces = 2;
             this.edIlosc.Location = new System.Drawing.Point(56, 96);
+            this.edIlosc.Maximum = new decimal(new int[] {
+            10000000,
+            0,
+            0,
+            0});
+            this.edIlosc.Minimum = new decimal(new int[] {
+            10000000,
+            0,
+            0,
+            -2147483648});
             this.edIlosc.Name = "edIlosc";
             this.edIlosc.Size = new System.Drawing.Size(101, 20);
             this.edIlosc.TabIndex = 5;

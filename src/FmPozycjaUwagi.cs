@@ -39,7 +39,7 @@ namespace SelroTro.FormatkiOgolne
             lbUtworzyl.Left = edUwagi.Left + edUwagi.Width - lbUtworzyl.Width;
             lbUtworzylOpis.Left = lbUtworzyl.Left - lbUtworzylOpis.Width - 10;
 
-            // The spinner keeps its default 0 to 100 range; an ilosc outside it throws.
+            // The spinner takes any quantity from -10,000,000 to 10,000,000; a correction's is negative.
             edIlosc.Value = ilosc;
             edUwagi.Text = uwagi;
             lbPrefInd.Text = pref_ind;

@@ -118,9 +118,10 @@ namespace SelroTro.FormatkiOgolne
             {
                 cLVPrefiksy.ResetFilter(true);
             }
-            if (e.KeyData == Keys.Space)
+            if (e.KeyData == Keys.Space && cLVPrefiksy.SelectedItems.Count != 0)
             {
-                // Space toggles only the first selected item, even when several are selected.
+                // Space toggles only the first selected item, even when several are selected; with
+                // no selection nothing happens.
                 if (cLVPrefiksy.SelectedItems[0].CheckBoxState == CheckState.Checked)
                 {
                     cLVPrefiksy.SelectedItems[0].CheckBoxState = CheckState.Unchecked;

@@ -51,9 +51,9 @@ namespace SelroTro.FormatkiOgolne
         /// <param name="przyciski">Przyciski</param>
         public static DialogResult Show(String tytul, String tresc, params OptionButton[] przyciski)
         {
-            FmPrzyciskiWybor fmw = new FmPrzyciskiWybor(tytul, tresc, przyciski);
             // Buttons never set DialogResult, so this returns Cancel whichever option closed it.
-            return fmw.ShowDialog();
+            using (FmPrzyciskiWybor fmw = new FmPrzyciskiWybor(tytul, tresc, przyciski))
+                return fmw.ShowDialog();
         }
     }
 }

@@ -241,10 +241,13 @@ namespace SelroTro.FormatkiOgolne
                 int artId;
                 int.TryParse(lvi.SubItems[(int)StanyColumnOrder.ARTYKUL_ID].Text, out artId);
                 var onlineArticle = new OnlineSupplierService().GetSupplierArticleState(onlineSupplierVM.kontr_id, artId);
+                // As in WykonajZapytanie, a row is not written once the dialog has been closed.
+                if (koncz_watek) return;
                 HandleArticleResponse(onlineArticle, lvi);
             }
             catch (Exception e)
             {
+                if (koncz_watek) return;
                 AktualizujItem(lvi, StanyColumnOrder.STATUS, "Błąd połączenia z serwerem " + e.Message);
             }
 
@@ -434,7 +437,8 @@ namespace SelroTro.FormatkiOgolne
 
         /// <summary>
         /// Setting koncz_watek before closing keeps workers that return later from writing to the
-        /// rows. The threads themselves are not stopped.
+        /// rows; FmStanCena_FormClosed sets it too, whichever way the dialog closes. The threads
+        /// themselves are not stopped.
         /// </summary>
         private void btZamknij_Click(object sender, EventArgs e)
         {
@@ -496,6 +500,7 @@ namespace SelroTro.FormatkiOgolne
         /// </summary>
         private void FmStanCena_FormClosed(object sender, FormClosedEventArgs e)
         {
+            koncz_watek = true;
             stanMP = 0;
             foreach (ContainerListViewItem lvi in tvStany.Items)
             {

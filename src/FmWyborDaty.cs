@@ -109,6 +109,7 @@ namespace SelroTro.FormatkiOgolne
                     // the shown date and goes through the day-off check.
                     frm.ShowDialog();
                     data_sprzed = frm.ZwrocDate();
+                    frm.Dispose();
                     if (CLOgolne.DzienWolny(data_sprzed, false))
                         Teksty.Uwaga(1906);
                     else

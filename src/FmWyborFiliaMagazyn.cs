@@ -16,9 +16,12 @@ namespace SelroTro.FormatkiOgolne
             // Load builds the tree from wybor, so it has to be set before ShowDialog. The
             // constructor runs while wybor is still BRAK.
             frmWyboFaM.wybor = EnWybor.FILIA;
-            if (frmWyboFaM.ShowDialog() == DialogResult.OK)
+            using (frmWyboFaM)
             {
-                return frmWyboFaM.filia;
+                if (frmWyboFaM.ShowDialog() == DialogResult.OK)
+                {
+                    return frmWyboFaM.filia;
+                }
             }
             return null;
         }
@@ -27,9 +30,12 @@ namespace SelroTro.FormatkiOgolne
         {
             FmWyborFiliaMagazyn frmWyboFaM = new FmWyborFiliaMagazyn();
             frmWyboFaM.wybor = EnWybor.MAGAZYN;
-            if (frmWyboFaM.ShowDialog() == DialogResult.OK)
+            using (frmWyboFaM)
             {
-                return frmWyboFaM.magazyn;
+                if (frmWyboFaM.ShowDialog() == DialogResult.OK)
+                {
+                    return frmWyboFaM.magazyn;
+                }
             }
             return null;
         }

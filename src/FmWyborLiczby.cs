@@ -37,10 +37,13 @@ namespace SelroTro.FormatkiOgolne
             }
             // Selects the whole text so that typing replaces the value instead of appending to it.
             f.nudWartosc.Select(0, 100);
-            if (f.ShowDialog() == DialogResult.OK)
+            using (f)
             {
-                // Decimal.Round rounds halves to even, so 2.345 with 2 places gives 2.34.
-                return Decimal.Round(f.nudWartosc.Value,miejscaPoPrzecinku);
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    // Decimal.Round rounds halves to even, so 2.345 with 2 places gives 2.34.
+                    return Decimal.Round(f.nudWartosc.Value,miejscaPoPrzecinku);
+                }
             }
             return wartosc;
         }

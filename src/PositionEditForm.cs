@@ -920,6 +920,10 @@ namespace SelroTro.FormatkiOgolne
                 decimal cena_zakupu = 0.0m;
 
                 cena_zakupu = Math.Round(Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO / KursExportowy.ZwrocKursyExportowe()[Artk.NrWaluty], 2, MidpointRounding.AwayFromZero);
+                // The same purchase price as PrzeliczMarze shows the margin on: the line's own
+                // once it is issued or has a delivery picked.
+                if (rodzaj_dokumentu.IndexOfAny(new char[] { 'K', 'T' }) == -1 && objpoz != null && ((objpoz.StatusSp == "W" && !proforma) || objpoz.HasDeliveryBeenPicked))
+                    cena_zakupu = objpoz.CenaZakupu / kursNBP;
 
                 if (CLOgolne.MarzaNarzut == MarzaNarzut.MARZA)
                 {
@@ -1321,17 +1325,19 @@ namespace SelroTro.FormatkiOgolne
                 CLObiekty.ZmienMarzaNarzut();
                 UstawTekstMarzaNarzut();
                 PrzeliczMarze();
+                WyswietlMarze();
             }
 
             if (e.KeyCode == Keys.C && e.Control && e.Shift)
             {
-               // Needs both a stored line and a customer.
+               // Without a stored line or a customer there is no price to read.
                OdczytajCene();
             }
         }
 
         private void OdczytajCene()
         {
+            if (objpoz == null || kontrahent == null) return;
             MessageBox.Show(CLArtykul.ZwrocArtykul(objpoz.ArtId, kontrahent.Kontr_id, kontrahent.Nr_waluty, true, objpoz.NrMagazynuPoz).DetalRabatTekst + " " + Waluty.ZwrocNazwyWalut()[kontrahent.Nr_waluty]);
         }
 
@@ -1388,7 +1394,7 @@ namespace SelroTro.FormatkiOgolne
             catch
             {
                 Teksty.Blad(553);
-                ActiveControl = edCena;
+                ActiveControl = edCenaB;
                 bledna_wartosc = true;
             }
         }
@@ -1449,8 +1455,10 @@ namespace SelroTro.FormatkiOgolne
 
             bool marzaMin = false;
             bool cenaZak = false;
+            // The FIFO purchase price in the line's currency, as in PrzeliczMarze.
+            decimal cenaZakupu = Math.Round(Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO / KursExportowy.ZwrocKursyExportowe()[Artk.NrWaluty], 2, MidpointRounding.AwayFromZero);
             if (Artk.Cena < Artk.CenaMarzaMinimalna) { marzaMin = true; }
-            if (Artk.Cena < Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO) { cenaZak = true; }
+            if (Artk.Cena < cenaZakupu) { cenaZak = true; }
 
             // Being below the purchase price is checked before being below the minimum margin, so
             // at most one question is shown.
@@ -1471,7 +1479,7 @@ namespace SelroTro.FormatkiOgolne
                     // On Retry the price becomes the higher of the FIFO purchase price and the
                     // minimum-margin price. For example, with purchase 80 and minimum-margin price
                     // 95, the price is set to 95.
-                    Artk.Cena = Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO;
+                    Artk.Cena = cenaZakupu;
                     if (Artk.Cena < Artk.CenaMarzaMinimalna)
                     {
                         Artk.Cena = Artk.CenaMarzaMinimalna;
@@ -1494,9 +1502,9 @@ namespace SelroTro.FormatkiOgolne
                 if (fm.DialogResult == DialogResult.Retry) // Wybrano zmianę ceny
                 {
                     Artk.Cena = Artk.CenaMarzaMinimalna;
-                    if (Artk.Cena < Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO)
+                    if (Artk.Cena < cenaZakupu)
                     {
-                        Artk.Cena = Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO;
+                        Artk.Cena = cenaZakupu;
                     }
                     return 0;
                 }
@@ -1714,6 +1722,7 @@ namespace SelroTro.FormatkiOgolne
 
                 PrzeliczMarze();
                 marza_old = decimal.Parse(edMarza.Text.Replace(" ", ""));
+                WyswietlMarze();
                 UstawPanelePromocjaDostawa();
             }
             catch (Exception ex)

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SelroTro.FormatkiOgolne;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.ObiektyDanych;
+using SelroTro.Zwrotnica;
 using Xunit;
 using static SelroTro.Testy.Pomocnik;
 
@@ -46,18 +48,38 @@ namespace SelroTro.Testy
         [Fact]
         public void FmHistoria_MaskujePeselBezPrawaKWP()
         {
-            string historia = "insert into historia values (50, 2, 1, '2026-12-01', 1); insert into historia_kontrahent values (50, 'pesel', '80010112345', '80010154321'), (50, 'Typ', '2', '6');";
+            string historia = "insert into historia values (50, 2, 1, '2026-12-01', 1), (51, 2, 1, '2026-12-02', 1); insert into historia_kontrahent values " +
+                "(50, 'pesel', '80010112345', '80010154321'), (50, 'Typ', '2', '6'), (51, 'uzyt_id', '', '1');";
             foreach (int uzytkownik in new[] { 1, 2 })
             {
                 NowaBaza(uzytkownik, historia);
-                using (var fm = new FmHistoria("KONTRAHENT", 1, null))
+                using (var fm = new FmHistoria("KONTRAHENT", 1, new Dictionary<string, string> { { "pesel", "80010154321" }, { "uzyt_id", "1" } }))
                 {
                     var zdarzenia = Pole<ContainerListView>(fm, "tvHistoria");
-                    zdarzenia.SetItemSelected(zdarzenia.Items[0], true, true, true);
+                    zdarzenia.SetItemSelected(zdarzenia.Items[1], true, true, true);
                     var szczegoly = Szczegoly(fm);
                     Assert.Equal(uzytkownik == 1 ? "80010154321" : "***********", szczegoly["Pesel"]);
                     Assert.Equal("6 (Warsztat)", szczegoly["Typ"]);
+                    zdarzenia.SetItemSelected(zdarzenia.Items[0], true, true, true);
+                    Wywolaj(fm, "btStanAktualny_Click");
+                    szczegoly = Szczegoly(fm);
+                    Assert.Equal("Kowalski Jan", szczegoly["Uzyt_id"]);
+                    Assert.Equal(uzytkownik == 1 ? "80010154321" : "***********", szczegoly["Pesel"]);
                 }
+            }
+        }
+
+        [Fact]
+        public void FmHistoria_BladWczytaniaSzczegolowKonczyOczekiwanie()
+        {
+            Baza.Wykonaj("drop table historia_pozycja");
+            using (var fm = new FmHistoria("POZYCJA", 2, null))
+            {
+                var okna = Odpowiadaj(() => Czekaj(() => Pole<bool>(fm, "szczegoly_zaladowane")), DialogResult.OK);
+                Assert.Equal(new[] { "Błąd" }, okna);
+                var zdarzenia = Pole<ContainerListView>(fm, "tvHistoria");
+                zdarzenia.SetItemSelected(zdarzenia.Items[0], true, true, true);
+                Assert.Empty(Szczegoly(fm));
             }
         }
 
@@ -73,6 +95,9 @@ namespace SelroTro.Testy
             }
             using (var fm = new FmLogZamowienia(2))
                 Assert.True(fm.IsDisposed);
+            Baza.Wykonaj("update log_zamowienia set odpowiedz = '95.00|60.00|5|40000|a|b|c|d' where poz_id = 4");
+            using (var fm = new FmLogZamowienia(4))
+                Assert.Equal(new[] { "AB100", "40000" }, Pole<ListView>(fm, "lvOdpowiedz").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(2).Select(s => s.Text));
         }
 
         [Fact]
@@ -112,6 +137,10 @@ namespace SelroTro.Testy
                 rozchody.SetItemSelected(rozchody.Items[0], true, true, true);
                 var okna = Odpowiadaj(() => Wywolaj(fm, "tvRozchod_DoubleClick"), DialogResult.Cancel);
                 Assert.Equal(new[] { "Historia pozycji" }, okna);
+                var rozchodyPuste = new DataSet();
+                rozchodyPuste.Tables.Add("rozchody");
+                fm.WypelnijHistorieDostawa(rozchodyPuste, new[] { "", "AB 100|10|7|20", "", "", "", "", "" }, new DataTable());
+                Assert.Equal("7", Pole<Control>(fm, "lbIloscWDost").Text);
             }
         }
 
@@ -128,6 +157,9 @@ namespace SelroTro.Testy
                 Assert.False(Pole<ContainerListView>(fm, "tvRozchod").Columns[3].Visible);
                 Assert.Equal(new[] { "pageSprzedaz" }, Pole<TabControl>(fm, "tcPozycja").TabPages.Cast<TabPage>().Select(t => t.Name));
             }
+            Baza.Wykonaj("update log_zamowienia set odpowiedz = '95.00|60.00|5|40000|a|b|c|d' where poz_id = 4");
+            using (var fm = new FmHistoriaPozycji(4))
+                Assert.Equal(new[] { "AB100", "40000" }, Pole<ListView>(fm, "lvOdpowiedz").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(2).Select(s => s.Text));
         }
     }
 }

@@ -91,6 +91,7 @@ namespace SelroTro.Testy
                 var lista = Pole<ContainerListView>(fm, "cLVPrefiksy");
                 var grupy = Pole<ComboBox>(fm, "cBGrupyPref");
                 Assert.Equal(new[] { "AB", "CD", "EF" }, lista.Items.Cast<ContainerListViewItem>().Select(i => i.Text));
+                Wywolaj(fm, "cLVPrefiksy_KeyDown", lista, new KeyEventArgs(Keys.Space));
                 lista.Items[1].CheckBoxState = CheckState.Checked;
                 grupy.Text = "Hamulce";
                 Wywolaj(fm, "bZapisz_Click");
@@ -193,6 +194,8 @@ namespace SelroTro.Testy
                 Assert.Equal(2, fm.Ilosc);
                 Assert.Equal("pilne", fm.Uwagi);
             }
+            using (var fm = new FmPozycjaUwagi(250, "", "AB100", "Filtr oleju", "Warsztat Auto", 2))
+                Assert.Equal(250, Pole<NumericUpDown>(fm, "edIlosc").Value);
         }
     }
 }

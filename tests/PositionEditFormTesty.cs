@@ -85,15 +85,38 @@ namespace SelroTro.Testy
         }
 
         [Fact]
-        public void ZakresRabatuBezPrawaGWP()
+        public void CenaPozycjiWWalucieSprawdzanaZCenaZakupuWWalucie()
         {
-            NowaBaza(2);
+            CLPozycja pozycja = CLPozycja.Wczytaj(2);
+            using (var fm = new PositionEditForm(pozycja, CLKontrahent.Wczytaj(12), true, false, null, pozycja.DokspId, true, "F", 1))
+            {
+                fm.Show();
+                UstawCene(fm, "15", DialogResult.Retry);
+                Assert.Equal(15.50m, fm.Artk.Cena);
+            }
+        }
+
+        [Fact]
+        public void ZakresRabatuIMarzaUkrytaBezPraw()
+        {
+            NowaBaza(2, "insert into uzytkownik_prawo values (2, 'SWD');");
             using (var fm = Formatka(2, "F"))
             {
                 var rabat = Pole<NumericUpDown>(fm, "nuDiscount");
                 Assert.Equal(0m, rabat.Minimum);
                 Assert.Equal(30m, rabat.Maximum);
                 Assert.Equal("30.00%", Pole<Label>(fm, "lbMaxDiscountRange").Text);
+                Assert.Equal("####", Pole<TextBox>(fm, "edMarza").Text);
+                Wywolaj(fm, "PositionEditForm_KeyDown", fm, new KeyEventArgs(Keys.Control | Keys.A));
+                CLObiekty.ZmienMarzaNarzut();
+                Assert.Equal("####", Pole<TextBox>(fm, "edMarza").Text);
+                Odpowiadaj(() => Wywolaj(fm, "btDostawa_Click"), f =>
+                {
+                    var lista = (ContainerListView)f.Controls.Find("tvDostawa", true)[0];
+                    lista.SetItemSelected(lista.Items[0], true, true, true);
+                    ((Button)f.Controls.Find("btWybierz", true)[0]).PerformClick();
+                });
+                Assert.Equal(1, fm.Artk.PozIdPz);
                 Assert.Equal("####", Pole<TextBox>(fm, "edMarza").Text);
             }
         }
@@ -111,6 +134,8 @@ namespace SelroTro.Testy
                 Assert.Equal(DialogResult.OK, fm.DialogResult);
                 Assert.Equal(2m, Wartosc("select ilosc from pozycja where poz_id = @p0 and doksp_id = 4", fm.PositionId).ToDecimal());
             }
+            using (var fm = new PositionEditForm(null, kontrahent, true, true, artk, 4, false, "V", 1))
+                Wywolaj(fm, "PositionEditForm_KeyDown", fm, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.C));
             using (var fm = Formatka(3, "X", true))
             {
                 Pole<NumericUpDown>(fm, "edIlosc").Value = 5;
@@ -219,6 +244,10 @@ namespace SelroTro.Testy
                 Assert.Equal("35.56", Pole<TextBox>(fm, "edMarza").Text);
                 Wywolaj(fm, "edMarza_Leave", null, EventArgs.Empty);
                 Assert.Equal("  90.00", Pole<TextBox>(fm, "edCena").Text);
+                Pole<TextBox>(fm, "edMarza").Text = "50";
+                Wywolaj(fm, "edMarza_Leave", null, EventArgs.Empty);
+                Assert.Equal(116m, fm.Artk.Cena);
+                Assert.Equal(50m, Pole<TextBox>(fm, "edMarza").Text.ToDecimal());
                 Assert.Equal(1, fm.Artk.PozIdPz);
                 var okna = Odpowiadaj(() => Wywolaj(fm, "btLogZamowien_Click"), DialogResult.OK);
                 Assert.Equal(new[] { "Uwaga" }, okna);
