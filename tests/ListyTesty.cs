@@ -67,6 +67,7 @@ namespace SelroTro.Testy
             dt.Rows.Add("10", 1m, "Dostawca A", 4m);
             using (var fm = new FmListaDostawcow(dt))
             {
+                fm.Show();
                 var lista = Pole<ContainerListView>(fm, "clvZamowienaDostawcy");
                 Assert.Equal(2, lista.Items.Count);
                 Assert.Equal("25.00", lista.Items[0].SubItems[1].Text.Trim());
@@ -74,6 +75,11 @@ namespace SelroTro.Testy
                 Wywolaj(fm, "btZaznacz_Click");
                 Wywolaj(fm, "btOdznacz_Click");
                 lista.SetItemSelected(lista.Items[1], true, true, true);
+                // The key as it reaches the inner list first (which ticks a row by itself), then the form.
+                var wewnetrzna = (ListView)lista.Controls[0];
+                wewnetrzna.FocusedItem = wewnetrzna.Items[1];
+                var spacja = Message.Create(wewnetrzna.Handle, 0x100, (IntPtr)Keys.Space, IntPtr.Zero);
+                wewnetrzna.PreProcessControlMessage(ref spacja);
                 Wywolaj(fm, "clvZamowienaDostawcy_KeyDown", lista, new KeyEventArgs(Keys.Space));
                 Assert.Equal(new[] { 11 }, fm.ZwrocListeDostawcow());
             }

@@ -40,6 +40,7 @@ namespace SelroTro.Komponenty.TreeList
         private readonly ListView lista = new ListView();
         private int blokada;
         private bool przebudowa;
+        private bool klawiszSpacja;
         private string filtr = "";
         private TextBox filterTextBox;
         private ContextMenuStrip itemContextMenu;
@@ -56,7 +57,10 @@ namespace SelroTro.Komponenty.TreeList
             lista.SelectedIndexChanged += (s, e) => PrzepiszZaznaczenie();
             lista.ItemChecked += Lista_ItemChecked;
             lista.ColumnClick += (s, e) => Sort(e.Column, sortKolumna != e.Column || !sortRosnaco, true);
-            lista.KeyDown += (s, e) => OnKeyDown(e);
+            // Space is the forms' own toggle of the selected row (their KeyDown), so the inner
+            // ListView's own toggle on that key is undone in Lista_ItemChecked.
+            lista.PreviewKeyDown += (s, e) => klawiszSpacja = e.KeyCode == Keys.Space;
+            lista.KeyDown += (s, e) => { klawiszSpacja = false; OnKeyDown(e); };
             lista.DoubleClick += (s, e) => OnDoubleClick(e);
             lista.Resize += (s, e) => DopasujKolumnyFill();
             lista.ColumnWidthChanged += (s, e) => { if (!przebudowa && e.ColumnIndex < Columns.Count && Columns[e.ColumnIndex].Visible) Columns[e.ColumnIndex].width = lista.Columns[e.ColumnIndex].Width; };
@@ -364,6 +368,11 @@ namespace SelroTro.Komponenty.TreeList
         private void Lista_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
             if (przebudowa) return;
+            if (klawiszSpacja)
+            {
+                UstawCheck(e.Item, !e.Item.Checked);
+                return;
+            }
             var item = (ContainerListViewItem)e.Item.Tag;
             if (item == null) return;
             item.UstawStan(e.Item.Checked ? CheckState.Checked : CheckState.Unchecked);
