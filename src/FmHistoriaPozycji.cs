@@ -310,8 +310,8 @@ namespace SelroTro.FormatkiOgolne
             tcPozycja.SelectedTab = pageDostawa;
 
             int daneIndex = 1;
-            // With more than seven entries the article summary is read from entry 7, otherwise
-            // from entry 1. The entry holds at least four pipe-separated fields: article, quantity on
+            // With more than seven entries the article summary is read from entry 7, otherwise from
+            // entry 1. The entry holds at least four pipe-separated fields: article, quantity on
             // document, quantity in delivery and quantity left in stock.
             if (dane.Length > 7)
                 daneIndex = 7;
