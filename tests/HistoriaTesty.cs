@@ -22,6 +22,16 @@ namespace SelroTro.Testy
             return Pole<ContainerListView>(fm, "tvSzczegoly").Items.Cast<ContainerListViewItem>().ToDictionary(i => i.Text, i => i.SubItems[1].Text);
         }
 
+        /// <summary>
+        /// Pierwsze dwie kolumny odpowiedzi w logu zamówienia, gdy odpowiedź ma osiem pól i identyfikator ponad zakres short.
+        /// </summary>
+        private static List<string> OdpowiedzDlugiegoLogu(Func<Form> formatka)
+        {
+            Baza.Wykonaj("update log_zamowienia set odpowiedz = '95.00|60.00|5|40000|a|b|c|d' where poz_id = 4");
+            using (Form fm = formatka())
+                return Pole<ListView>(fm, "lvOdpowiedz").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(2).Select(s => s.Text).ToList();
+        }
+
         [Fact]
         public void FmHistoria_PokazujeZmianyZdarzeniaIStanAktualnyCofniety()
         {
@@ -95,9 +105,7 @@ namespace SelroTro.Testy
             }
             using (var fm = new FmLogZamowienia(2))
                 Assert.True(fm.IsDisposed);
-            Baza.Wykonaj("update log_zamowienia set odpowiedz = '95.00|60.00|5|40000|a|b|c|d' where poz_id = 4");
-            using (var fm = new FmLogZamowienia(4))
-                Assert.Equal(new[] { "AB100", "40000" }, Pole<ListView>(fm, "lvOdpowiedz").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(2).Select(s => s.Text));
+            Assert.Equal(new[] { "AB100", "40000" }, OdpowiedzDlugiegoLogu(() => new FmLogZamowienia(4)));
         }
 
         [Fact]
@@ -157,9 +165,7 @@ namespace SelroTro.Testy
                 Assert.False(Pole<ContainerListView>(fm, "tvRozchod").Columns[3].Visible);
                 Assert.Equal(new[] { "pageSprzedaz" }, Pole<TabControl>(fm, "tcPozycja").TabPages.Cast<TabPage>().Select(t => t.Name));
             }
-            Baza.Wykonaj("update log_zamowienia set odpowiedz = '95.00|60.00|5|40000|a|b|c|d' where poz_id = 4");
-            using (var fm = new FmHistoriaPozycji(4))
-                Assert.Equal(new[] { "AB100", "40000" }, Pole<ListView>(fm, "lvOdpowiedz").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(2).Select(s => s.Text));
+            Assert.Equal(new[] { "AB100", "40000" }, OdpowiedzDlugiegoLogu(() => new FmHistoriaPozycji(4)));
         }
     }
 }

@@ -31,6 +31,16 @@ namespace SelroTro.Testy
 
         private static object Wartosc(string sql, params object[] p) { return Baza.Wartosc(sql, p); }
 
+        private static void WybierzPierwszaDostawe(PositionEditForm fm)
+        {
+            Odpowiadaj(() => Wywolaj(fm, "btDostawa_Click"), f =>
+            {
+                var lista = (ContainerListView)f.Controls.Find("tvDostawa", true)[0];
+                lista.SetItemSelected(lista.Items[0], true, true, true);
+                ((Button)f.Controls.Find("btWybierz", true)[0]).PerformClick();
+            });
+        }
+
         [Fact]
         public void ZmianaCenyPozycjiFakturyPrzeliczaRabatBruttoMarzeIZapisuje()
         {
@@ -110,12 +120,7 @@ namespace SelroTro.Testy
                 Wywolaj(fm, "PositionEditForm_KeyDown", fm, new KeyEventArgs(Keys.Control | Keys.A));
                 CLObiekty.ZmienMarzaNarzut();
                 Assert.Equal("####", Pole<TextBox>(fm, "edMarza").Text);
-                Odpowiadaj(() => Wywolaj(fm, "btDostawa_Click"), f =>
-                {
-                    var lista = (ContainerListView)f.Controls.Find("tvDostawa", true)[0];
-                    lista.SetItemSelected(lista.Items[0], true, true, true);
-                    ((Button)f.Controls.Find("btWybierz", true)[0]).PerformClick();
-                });
+                WybierzPierwszaDostawe(fm);
                 Assert.Equal(1, fm.Artk.PozIdPz);
                 Assert.Equal("####", Pole<TextBox>(fm, "edMarza").Text);
             }
@@ -235,12 +240,7 @@ namespace SelroTro.Testy
             using (var fm = Formatka(2, "F"))
             {
                 Assert.True(Pole<Button>(fm, "btDostawa").Visible);
-                Odpowiadaj(() => Wywolaj(fm, "btDostawa_Click"), f =>
-                {
-                    var lista = (ContainerListView)f.Controls.Find("tvDostawa", true)[0];
-                    lista.SetItemSelected(lista.Items[0], true, true, true);
-                    ((Button)f.Controls.Find("btWybierz", true)[0]).PerformClick();
-                });
+                WybierzPierwszaDostawe(fm);
                 Assert.Equal("35.56", Pole<TextBox>(fm, "edMarza").Text);
                 Wywolaj(fm, "edMarza_Leave", null, EventArgs.Empty);
                 Assert.Equal("  90.00", Pole<TextBox>(fm, "edCena").Text);
