@@ -175,21 +175,21 @@ namespace SelroTro.FormatkiOgolne
                 var date = dZrodloPozycji.Data_wystawienia;
 
                 ContainerListViewItem item = tvZrodlo.Items.Add(""); 
-                item.SubItems[0].Text = dZrodloPozycji.Numer;
-                item.SubItems[1].Text = dZrodloPozycji.NrFaktDostawcy;
-                item.SubItems[2].Text = dZrodloPozycji.KontrSkrot;
-                item.SubItems[3].Text = date.ToString();
-                item.SubItems[4].Text = dZrodloPozycji.Ilosc.ToString();
+                item.SubItems[(int)ZrodloColumnOrder.PZ].Text = dZrodloPozycji.Numer;
+                item.SubItems[(int)ZrodloColumnOrder.FAKT_DOSTAWCY].Text = dZrodloPozycji.NrFaktDostawcy;
+                item.SubItems[(int)ZrodloColumnOrder.DOSTAWCA].Text = dZrodloPozycji.KontrSkrot;
+                item.SubItems[(int)ZrodloColumnOrder.DATA_PZ].Text = date.ToString();
+                item.SubItems[(int)ZrodloColumnOrder.ILOSC].Text = dZrodloPozycji.Ilosc.ToString();
                 var cena = dZrodloPozycji.Cena;
                 var kurs = dZrodloPozycji.Kurs;
-                item.SubItems[5].Text = cena.ToString("### ### ##0.00");
-                item.SubItems[6].Text = kurs.ToString("### ### ##0.0000");
+                item.SubItems[(int)ZrodloColumnOrder.NETTO].Text = cena.ToString("### ### ##0.00");
+                item.SubItems[(int)ZrodloColumnOrder.KURS].Text = kurs.ToString("### ### ##0.0000");
                 // Net in PLN is price times rate, rounded half away from zero to two places. For
                 // example, 12.345 × 1.0000 gives 12.35, where the default banker's rounding would
                 // give 12.34.
-                item.SubItems[7].Text =
+                item.SubItems[(int)ZrodloColumnOrder.NETTO_PLN].Text =
                     Math.Round(cena*kurs,2,MidpointRounding.AwayFromZero).ToString("### ### ##0.00");
-                item.Id = Convert.ToInt32(dZrodloPozycji.PozzrId);
+                item.Id = dZrodloPozycji.PozzrId;
 
             }
         }
@@ -230,21 +230,20 @@ namespace SelroTro.FormatkiOgolne
 
       
         /// <summary>
-        /// Indices 5, 6 and 7 are net price, exchange rate and net PLN, following the column order
-        /// in ZbudujListy.
+        /// Hides the net price, exchange rate and net PLN columns of tvZrodlo.
         /// </summary>
         public void UkryjCenyZakupu()
         {
-            tvZrodlo.Columns[5].Visible = false;
-            tvZrodlo.Columns[7].Visible = false;
-            tvZrodlo.Columns[6].Visible = false;
+            tvZrodlo.Columns[(int)ZrodloColumnOrder.NETTO].Visible = false;
+            tvZrodlo.Columns[(int)ZrodloColumnOrder.NETTO_PLN].Visible = false;
+            tvZrodlo.Columns[(int)ZrodloColumnOrder.KURS].Visible = false;
         }
         /// <summary>
-        /// Index 3 is the price column of tvRozchod.
+        /// Hides the price column of tvRozchod.
         /// </summary>
         public void UkryjCenyDetaliczne()
         {
-            tvRozchod.Columns[3].Visible = false;
+            tvRozchod.Columns[(int)RozchodyColumnOrder.CENA].Visible = false;
         }
 
         public String Artykul
@@ -326,11 +325,11 @@ namespace SelroTro.FormatkiOgolne
             foreach (DataRow item in dsInne.Tables["rozchody"].Rows)
             {
                 ContainerListViewItem lvItem = tvRozchod.Items.Add("");
-                lvItem.SubItems[0].Text = item["numer"].ToString();
-                lvItem.SubItems[1].Text = item["data_wystawienia"].ToString();
-                lvItem.SubItems[2].Text = item["ilosc"].ToString();
-                lvItem.SubItems[3].Text = item["cena"].ToString();
-                lvItem.SubItems[4].Text = item["skrot"].ToString();
+                lvItem.SubItems[(int)RozchodyColumnOrder.NUMER].Text = item["numer"].ToString();
+                lvItem.SubItems[(int)RozchodyColumnOrder.DATA_WYST].Text = item["data_wystawienia"].ToString();
+                lvItem.SubItems[(int)RozchodyColumnOrder.ILOSC].Text = item["ilosc"].ToString();
+                lvItem.SubItems[(int)RozchodyColumnOrder.CENA].Text = item["cena"].ToString();
+                lvItem.SubItems[(int)RozchodyColumnOrder.SKROT].Text = item["skrot"].ToString();
 				// This Id is what tvRozchod_DoubleClick uses to open the outflow's own history.
 				lvItem.Id=Convert.ToInt32(item["poz_id"]);
             }
@@ -338,11 +337,11 @@ namespace SelroTro.FormatkiOgolne
             foreach (DataRow item in dtBlokadyDostawy.Rows)
             {
                 ContainerListViewItem lvItem = tvBlokady.Items.Add("");
-                lvItem.SubItems[0].Text = item["prefiks"].ToString();
-                lvItem.SubItems[1].Text = item["indeks"].ToString();
-                lvItem.SubItems[2].Text = item["ilosc"].ToString();
-                lvItem.SubItems[3].Text = item["numer_mag"].ToString();
-                lvItem.SubItems[4].Text = item["numer_sp"].ToString();
+                lvItem.SubItems[(int)BlokadyColumnOrder.PREFIKS].Text = item["prefiks"].ToString();
+                lvItem.SubItems[(int)BlokadyColumnOrder.INDEKS].Text = item["indeks"].ToString();
+                lvItem.SubItems[(int)BlokadyColumnOrder.ILOSC].Text = item["ilosc"].ToString();
+                lvItem.SubItems[(int)BlokadyColumnOrder.NUMER_MAG].Text = item["numer_mag"].ToString();
+                lvItem.SubItems[(int)BlokadyColumnOrder.NUMER_SP].Text = item["numer_sp"].ToString();
             }
             
         }
@@ -359,15 +358,15 @@ namespace SelroTro.FormatkiOgolne
             // The installed culture's NumberFormat is read-only, so a writable copy is made.
             // Forcing "." as the decimal separator lets the prices parse the same on every
             // machine, so "12.50" reads as 12.50 under any culture.
-            var nfi = (NumberFormatInfo)System.Globalization.CultureInfo.InstalledUICulture.NumberFormat.Clone();
+            var nfi = (NumberFormatInfo)CultureInfo.InstalledUICulture.NumberFormat.Clone();
             nfi.NumberDecimalSeparator = ".";
 
-            var cenaZakupu = decimal.Parse(odpowiedz[0], nfi);
-            var cenaSprzedazyDetal = decimal.Parse(odpowiedz[1], nfi);
+            var cenaSprzedazyDetal = decimal.Parse(odpowiedz[0], nfi);
+            var cenaZakupu = decimal.Parse(odpowiedz[1], nfi);
             decimal rabat = odpowiedz[2].ToDecimal();
-            int identyfikatorArtykulu = int.Parse(odpowiedz[3]);
+            int iloscZamowiona = int.Parse(odpowiedz[3]);
 
-            string indeksPytanie = pytanie[0];
+            string indeksOdpowiedzi = pytanie[0];
             lblZamowienieWynik.Text = Teksty.ZwrocTekst(1812);
 
             // A response with more than eight fields carries a substitute article in fields 7 and
@@ -375,11 +374,11 @@ namespace SelroTro.FormatkiOgolne
             // requested index, and the result text changes.
             if (odpowiedz.Length > 8)
             {
-                string _prefiksZastepczy = odpowiedz[7];
-                string _indeksZastepczy = odpowiedz[8];
+                string prefiksZastepczy = odpowiedz[7];
+                string indeksZastepczy = odpowiedz[8];
 
                 lblZamowienieWynik.Text = Teksty.ZwrocTekst(1813);
-                indeksPytanie = _prefiksZastepczy + _indeksZastepczy;
+                indeksOdpowiedzi = prefiksZastepczy + indeksZastepczy;
             }
 
             lblZamowienieData.Text = dataZamowienia;
@@ -396,10 +395,10 @@ namespace SelroTro.FormatkiOgolne
                 lvItem.SubItems.Add(pytanie[2]);
             }
 
-            lvItem = lvOdpowiedz.Items.Add(indeksPytanie);
-            lvItem.SubItems.Add(identyfikatorArtykulu.ToString());
-            lvItem.SubItems.Add(cenaSprzedazyDetal.ToString());
+            lvItem = lvOdpowiedz.Items.Add(indeksOdpowiedzi);
+            lvItem.SubItems.Add(iloscZamowiona.ToString());
             lvItem.SubItems.Add(cenaZakupu.ToString());
+            lvItem.SubItems.Add(cenaSprzedazyDetal.ToString());
         }
 
         public void WypelnijHistorieSkanowania(string artykul, DtoHistoriaSkanowaniaWydania[] historiaSkanowania, string nrListuPrzewozowego)
@@ -412,13 +411,13 @@ namespace SelroTro.FormatkiOgolne
             // The first entry is taken as the latest scan, so the order of historiaSkanowania
             // decides the status. An empty array gives null here, which shows the cross icon and
             // leaves the date as "-".
-            var _lastSkan = historiaSkanowania.FirstOrDefault();
-            var _isScaned = _lastSkan?.Zeskanowano;
+            var ostatniSkan = historiaSkanowania.FirstOrDefault();
+            var zeskanowano = ostatniSkan?.Zeskanowano;
 
             lbArtykulMagazyn.Text = artykul;
-            if (_isScaned.HasValue && _isScaned.Value) {
+            if (zeskanowano.HasValue && zeskanowano.Value) {
                 pbSkanZwz.Image = Properties.Resources.tick;
-                edDataSkanZwz.Text = _lastSkan.DataSkanowania.ToShortDateString();
+                edDataSkanZwz.Text = ostatniSkan.DataSkanowania.ToShortDateString();
             }
             else
                 pbSkanZwz.Image = Properties.Resources.cross;
@@ -430,14 +429,14 @@ namespace SelroTro.FormatkiOgolne
 
             // Batches the inserts into one repaint.
             tvSkanTerminal.BeginUpdate();
-            foreach (var _skan in historiaSkanowania) {
+            foreach (var skan in historiaSkanowania) {
 
                 ContainerListViewItem lvItem = tvSkanTerminal.Items.Add("");
-                lvItem.SubItems[0].Text = _skan.Ilosc.ToString();
-                lvItem.SubItems[1].Text = _skan.DataSkanowania.ToShortDateString();
-                lvItem.SubItems[2].Text = _skan.Uzytkownik;
-                lvItem.SubItems[3].Text = _skan.NazwaLokalizacji;
-                lvItem.SubItems[4].Text = _skan.CzyKomis.ToDbBool();
+                lvItem.SubItems[0].Text = skan.Ilosc.ToString();
+                lvItem.SubItems[1].Text = skan.DataSkanowania.ToShortDateString();
+                lvItem.SubItems[2].Text = skan.Uzytkownik;
+                lvItem.SubItems[3].Text = skan.NazwaLokalizacji;
+                lvItem.SubItems[4].Text = skan.CzyKomis.ToDbBool();
             }
             tvSkanTerminal.EndUpdate();
         }
