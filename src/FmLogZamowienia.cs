@@ -34,31 +34,31 @@ namespace SelroTro.FormatkiOgolne
             string DataZamowienia = dane[1];
             string lp = dane[2];
             string serwer = dane[3];
-            string zrodlo1 = ObiektyDanych.Zamowienie.ZwrocTekstZrodloZamowienia(dane[4]);
-            string[] dane2 = dane[5].Split('|');
-            string[] dane3 = dane[6].Split('|');
+            string zrodlo = ObiektyDanych.Zamowienie.ZwrocTekstZrodloZamowienia(dane[4]);
+            string[] pytanie = dane[5].Split('|');
+            string[] odpowiedz = dane[6].Split('|');
 
             // Stored amounts always use '.', so "12.50" reads as 12.5 whatever the machine's
             // locale.
-            var culture = (System.Globalization.NumberFormatInfo)CultureInfo.InstalledUICulture.NumberFormat.Clone();
-            culture.NumberDecimalSeparator = ".";
+            var nfi = (NumberFormatInfo)CultureInfo.InstalledUICulture.NumberFormat.Clone();
+            nfi.NumberDecimalSeparator = ".";
 
-            decimal detal = decimal.Parse( dane3[0], culture );
-            decimal cenaZakupu = decimal.Parse(dane3[1], culture);
-            dane3[2].ToDecimal();
+            decimal detal = decimal.Parse( odpowiedz[0], nfi );
+            decimal cenaZakupu = decimal.Parse(odpowiedz[1], nfi);
+            odpowiedz[2].ToDecimal();
             // The quantity uses the current culture.
-            int iloscZam = int.Parse( dane3[3]);
+            int iloscZam = int.Parse( odpowiedz[3]);
 
-            string prefiksIndeks = dane2[0];
+            string prefiksIndeks = pytanie[0];
             
             edInfo.Text = "Zamówiono artykuł";
             // More than eight fields means a replacement was ordered; its prefix and index, fields
             // 7 and 8, are joined for the answer row.
-            if (dane3.Length > 8)
+            if (odpowiedz.Length > 8)
             {
                 // To zastępnik!
-                string zastPref = dane3[7];
-                string zastInd = dane3[8];
+                string zastPref = odpowiedz[7];
+                string zastInd = odpowiedz[8];
 
                 edInfo.Text = "Zamówiono zastępnik";
                 prefiksIndeks = zastPref + zastInd;
@@ -67,16 +67,16 @@ namespace SelroTro.FormatkiOgolne
             edIp.Text = IpKompa;
             edDataZamowienia.Text = DataZamowienia;
             edSerwer.Text = serwer;
-            edZrodlo.Text = ZwrocZrodlo(zrodlo1);
+            edZrodlo.Text = ZwrocZrodlo(zrodlo);
 
             //PYTANIE
-            System.Windows.Forms.ListViewItem item = lvPytanie.Items.Add(dane2[0]);
-            item.SubItems.Add(dane2[1]);
+            ListViewItem item = lvPytanie.Items.Add(pytanie[0]);
+            item.SubItems.Add(pytanie[1]);
 
             // The third request field is optional; without it that column stays empty.
-            if (dane2.Length > 2)
+            if (pytanie.Length > 2)
             {
-                item.SubItems.Add(dane2[2]);
+                item.SubItems.Add(pytanie[2]);
             }
 
             //ODPOWIEDZ
