@@ -63,9 +63,8 @@ namespace SelroTro.FormatkiOgolne
                 && (e.Y > 48 && e.Y < 138))
             {
 
-                // DateTime ticks are 100 ns and DoubleClickTime is in ms, so 10000 ticks make 1
-                // ms; a 500 ms setting gives a 5,000,000 tick window.
-                if (DateTime.Now.Ticks - ostatni_klik.Ticks <= 10000 * SystemInformation.DoubleClickTime)
+                // DoubleClickTime is in ms, so a 500 ms setting gives a 5,000,000 tick window.
+                if (DateTime.Now.Ticks - ostatni_klik.Ticks <= TimeSpan.TicksPerMillisecond * SystemInformation.DoubleClickTime)
                 {
                     // byl_DbClick stops further quick clicks from calling the double-click path
                     // again once it has run.
