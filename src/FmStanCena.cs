@@ -116,10 +116,10 @@ namespace SelroTro.FormatkiOgolne
             {
                 return;
             }
-            var onlineArticle = Mapper.Map<OnlineSupplierViewModel[]>(new ZWOnlineSupplierDB().GetListOfSuppliersByArticleMapping(listaArtykulow.Select(x => x.Art_id).ToArray()));
+            var onlineSuppliers = Mapper.Map<OnlineSupplierViewModel[]>(new ZWOnlineSupplierDB().GetListOfSuppliersByArticleMapping(listaArtykulow.Select(x => x.Art_id).ToArray()));
             foreach (CLArtykul cLArtykul in listaArtykulow)
             {
-                foreach (OnlineSupplierViewModel os in onlineArticle)
+                foreach (OnlineSupplierViewModel os in onlineSuppliers)
                 {
                     ContainerListViewItem lvi = tvStany.Items.Add("");
                     lvi.SubItems[(int)StanyColumnOrder.DOSTAWCA].Text = os.shortName;
@@ -186,14 +186,14 @@ namespace SelroTro.FormatkiOgolne
                 int.TryParse(lvi.SubItems[(int)StanyColumnOrder.ARTYKUL_ID].Text, out artId);
                 // The article is reloaded by the id stored in the row only to read its VAT rate.
                 // If the id does not parse, TryParse leaves 0.
-                var artykul = new CLArtykul(artId);
+                var artykulWiersza = new CLArtykul(artId);
                 // Commas become dots, so both "12,50" and "12.50" parse as 12.50 under the
                 // invariant culture. A FormatException here is caught in SendRequest and shown as
                 // a connection error.
                 decimal cenaDetaliczna = decimal.Parse(onlineArticle.priceRetail.Replace(',', '.'), CultureInfo.InvariantCulture);
                 decimal cenaZakupu = decimal.Parse(onlineArticle.price.Replace(',', '.'), CultureInfo.InvariantCulture);
                 decimal rabat = 0;
-                decimal vat = StawkiVat.ZwrocWartoscVat()[artykul.NrStawkiVat];
+                decimal vat = StawkiVat.ZwrocWartoscVat()[artykulWiersza.NrStawkiVat];
                 if (!CLOgolne.NettoBrutto)
                 {
                     cenaDetaliczna *= (1 + vat / 100);
@@ -495,8 +495,8 @@ namespace SelroTro.FormatkiOgolne
 
         /// <summary>
         /// Stock from the supplier flagged MPF "T" is saved back for the dialog's main article.
-        /// Index 2 is StanyColumnOrder.STAN. "ponad 25" is stored as 26, an empty cell keeps the
-        /// previous value, and if several rows match, the last one wins.
+        /// "ponad 25" is stored as 26, an empty cell keeps the previous value, and if several rows
+        /// match, the last one wins.
         /// </summary>
         private void FmStanCena_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -509,7 +509,7 @@ namespace SelroTro.FormatkiOgolne
                 {
                     if (cd.MPF == "T")
                     {
-                        string stan = lvi.SubItems[2].Text;
+                        string stan = lvi.SubItems[(int)StanyColumnOrder.STAN].Text;
                         if (stan == "ponad 25")
                             stanMP = 26;
                         else if (stan != "")
