@@ -34,8 +34,6 @@ namespace SelroTro.FormatkiOgolne
             InitializeComponent();
 
             Teksty = new CLKomunikaty();
-            System.Globalization.NumberFormatInfo pp = (System.Globalization.NumberFormatInfo)System.Globalization.CultureInfo.InstalledUICulture.NumberFormat.Clone();
-            pp.NumberDecimalSeparator = ".";
 
             btZamknij.Text = Teksty.ZwrocTekst(109);
             this.Text = Teksty.ZwrocTekst(1257);
