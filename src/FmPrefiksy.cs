@@ -21,9 +21,6 @@ namespace SelroTro.FormatkiOgolne
         public FmPrefiksy(string[] Prefiksy)
         {
             InitializeComponent();
-            DataTable Grupa = new DataTable("Grupa");
-            DataColumn Prefiks = new DataColumn("Prefiks");
-            Grupa.Columns.Add(Prefiks);
 
             _prefiksy = Prefiksy;
         }
@@ -31,10 +28,6 @@ namespace SelroTro.FormatkiOgolne
         public FmPrefiksy()
         {
             InitializeComponent();
-
-            DataTable Grupa = new DataTable("Grupa");
-            DataColumn Prefiks = new DataColumn("Prefiks");
-            Grupa.Columns.Add(Prefiks);
 
             _prefiksy = new ZWArtykul().ZwrocPrefiksy(0);
             
@@ -46,8 +39,7 @@ namespace SelroTro.FormatkiOgolne
             // An empty array shows an empty list, but saved groups still load into the combo box.
             foreach (string rekord in _prefiksy)
             {
-                ContainerListViewItem tmp = new ContainerListViewItem(rekord);
-                cLVPrefiksy.Items.Add(tmp);
+                cLVPrefiksy.Items.Add(new ContainerListViewItem(rekord));
             }
             cLVPrefiksy.Sort(0, true, true);
             WczytajGrupy();
@@ -114,7 +106,7 @@ namespace SelroTro.FormatkiOgolne
 
         private void cLVPrefiksy_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == System.Windows.Forms.Keys.Escape)
+            if (e.KeyData == Keys.Escape)
             {
                 cLVPrefiksy.ResetFilter(true);
             }
