@@ -22,11 +22,10 @@ namespace SelroTro.FormatkiOgolne
         /// </summary>
         private void FmWybierzPrefiksy_FormClosing(object sender, FormClosingEventArgs e)
         {
-            string to_ret = kPrefiks1.WybranePrefisky;
-            if (!string.IsNullOrEmpty(to_ret))
+            string wybrane = kPrefiks1.WybranePrefisky;
+            if (!string.IsNullOrEmpty(wybrane))
             {
-                var buf = to_ret.Split(',');
-                Prefixes = buf.Select(p => p.Replace("'", "")).ToArray();
+                Prefixes = wybrane.Split(',').Select(p => p.Replace("'", "")).ToArray();
             }
         }
     }

@@ -12,15 +12,15 @@ namespace SelroTro.FormatkiOgolne
         /// </summary>
         public static CLFilia ShowFmWyborFilia()
         {
-            FmWyborFiliaMagazyn frmWyboFaM = new FmWyborFiliaMagazyn();
+            FmWyborFiliaMagazyn frmWybor = new FmWyborFiliaMagazyn();
             // Load builds the tree from wybor, so it has to be set before ShowDialog. The
             // constructor runs while wybor is still BRAK.
-            frmWyboFaM.wybor = EnWybor.FILIA;
-            using (frmWyboFaM)
+            frmWybor.wybor = EnWybor.FILIA;
+            using (frmWybor)
             {
-                if (frmWyboFaM.ShowDialog() == DialogResult.OK)
+                if (frmWybor.ShowDialog() == DialogResult.OK)
                 {
-                    return frmWyboFaM.filia;
+                    return frmWybor.filia;
                 }
             }
             return null;
@@ -28,13 +28,13 @@ namespace SelroTro.FormatkiOgolne
 
         public static CLMagazyn ShowFmWyborMagazyn()
         {
-            FmWyborFiliaMagazyn frmWyboFaM = new FmWyborFiliaMagazyn();
-            frmWyboFaM.wybor = EnWybor.MAGAZYN;
-            using (frmWyboFaM)
+            FmWyborFiliaMagazyn frmWybor = new FmWyborFiliaMagazyn();
+            frmWybor.wybor = EnWybor.MAGAZYN;
+            using (frmWybor)
             {
-                if (frmWyboFaM.ShowDialog() == DialogResult.OK)
+                if (frmWybor.ShowDialog() == DialogResult.OK)
                 {
-                    return frmWyboFaM.magazyn;
+                    return frmWybor.magazyn;
                 }
             }
             return null;
