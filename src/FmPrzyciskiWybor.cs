@@ -27,17 +27,17 @@ namespace SelroTro.FormatkiOgolne
                     Name = String.Format("Button_Option_{0}", i),
                     Visible = true,
                     Enabled = true,
-                    Anchor = ((AnchorStyles)(AnchorStyles.Right | AnchorStyles.Left))
+                    Anchor = AnchorStyles.Right | AnchorStyles.Left
                 };
                 // Each handler captures its own przycisk. No action, or an action returning null
                 // or true, closes the dialog. False keeps it open.
                 btn.Click += (sender, args) =>
                     {
-                        Boolean? dalejCoZ = przycisk.Action?.Invoke();
-                        if (dalejCoZ == null || dalejCoZ == true)
+                        Boolean? zamknij = przycisk.Action?.Invoke();
+                        if (zamknij == null || zamknij == true)
                             this.Close();
                     };
-                this.tlpMainGrid.RowStyles.Add(new global::System.Windows.Forms.RowStyle(global::System.Windows.Forms.SizeType.AutoSize));
+                this.tlpMainGrid.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                 // The pre-increment puts the first button in row 1, below the label.
                 this.tlpMainGrid.Controls.Add(btn, 0, ++i);
             }
