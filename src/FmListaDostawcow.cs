@@ -28,7 +28,6 @@ namespace SelroTro.FormatkiOgolne
             InitializeComponent();
             StworzTabele();
             dostawcy_id = new List<int>();
-            Teksty = new CLKomunikaty();
             WczytajDane(dtDane);
             btZamow.Text = Teksty.ZwrocTekst(859); // Zamówienie
         }
