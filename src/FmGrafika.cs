@@ -65,7 +65,7 @@ namespace SelroTro.FormatkiOgolne
             // RotateFlip changes the bitmap in place and the control is not told, hence the
             // Refresh. Each click turns the picture 90 degrees clockwise, and four clicks restore
             // the original.
-            this.pbGrafika.Image.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
+            this.pbGrafika.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
             this.pbGrafika.Refresh();
         }
 

@@ -115,9 +115,8 @@ namespace SelroTro.FormatkiOgolne
                 var dp = CLDostawcaOnLine.ZwrocDostawceMPF(-1);
                 if (dp != null)
                 {
-                    CLProfiDane dane = new CLProfiDane();
-                    nrFiks = (dp.Numery.ZwrocFiks(0));
-                    nrMotonet = (dp.Numery.ZwrocMotonet(0));
+                    nrFiks = dp.Numery.ZwrocFiks(0);
+                    nrMotonet = dp.Numery.ZwrocMotonet(0);
                 }
 
                 lbDaneKatalogoweInfoBrak.Visible = false;
@@ -270,7 +269,7 @@ namespace SelroTro.FormatkiOgolne
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -329,11 +328,11 @@ namespace SelroTro.FormatkiOgolne
 
                         if (kontekst == "")
                         {
-                            linkKoncowy = $"{urlKatalog}/Kontr/Auth/{10005074}/{kody.Key1}/{kody.Key2}";
+                            linkKoncowy = $"{urlKatalog}/Kontr/Auth/10005074/{kody.Key1}/{kody.Key2}";
                         }
                         else
                         {
-                            linkKoncowy = $"{urlKatalog}/Kontr/da/{10005074}/{kody.Key1}/{kody.Key2}?ReturnUrl={kontekst}";
+                            linkKoncowy = $"{urlKatalog}/Kontr/da/10005074/{kody.Key1}/{kody.Key2}?ReturnUrl={kontekst}";
                         }
                     }
 
@@ -363,14 +362,12 @@ namespace SelroTro.FormatkiOgolne
             // Each line is "PREFIX|path"; the first line whose prefix equals the upper-cased
             // article prefix wins, and no match gives null.
             if (sciezkiPrefiksow != null)
-                
-                    return sciezkiPrefiksow
-                        .Select(linia => linia.Split('|'))
-                        .Select(czesci => new {czesci, prefiks = czesci[0]})
-                        .Select(c => new {c, sciezka = c.czesci[1] })
-                        .Where(c => c.c.prefiks == _artykul.Prefiks.ToUpper())
-                        .Select(c => c.sciezka)
-                        .FirstOrDefault();
+                return (from linia in sciezkiPrefiksow
+                        let czesci = linia.Split('|')
+                        let prefiks = czesci[0]
+                        let sciezka = czesci[1]
+                        where prefiks == _artykul.Prefiks.ToUpper()
+                        select sciezka).FirstOrDefault();
             return null;
         }
 
@@ -436,7 +433,7 @@ namespace SelroTro.FormatkiOgolne
         {
             // RotateFlip changes the bitmap in place, and the box does not repaint by itself,
             // hence Refresh.
-            pbGrafika.Image.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
+            pbGrafika.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
             pbGrafika.Refresh();
         }
     }
