@@ -294,7 +294,7 @@ namespace SelroTro.FormatkiOgolne
                                              objpoz.StanRezerwacji, objpoz.StanWz);
                 // Rigid flag and discount are set before the price. This lets the stored price
                 // override whatever the discount would produce, as the comment above says.
-                Artk.SztywnaCena = objpoz.SztywnaCena == "T" ? true : false;
+                Artk.SztywnaCena = objpoz.SztywnaCena == "T";
                 Artk.UstawRabat(objpoz.RabatProcentowy, false, false);
                 Artk.Cena = objpoz.Cena;
             }
@@ -600,7 +600,7 @@ namespace SelroTro.FormatkiOgolne
             // The range is enforced only when a range exists, discount shaping is switched on
             // globally and the user lacks the GWP right. Otherwise the range labels are hidden and
             // the control keeps its designer limits.
-            if (zakres != null && Ogolne.CLOgolne.KsztaltowanieCenyRabat && !pozwolenie)
+            if (zakres != null && CLOgolne.KsztaltowanieCenyRabat && !pozwolenie)
             {
                 DiscountRangeVisible(true);
 
@@ -852,9 +852,7 @@ namespace SelroTro.FormatkiOgolne
 
                 decimal kurs = KursExportowy.ZwrocKursyExportowe()[Artk.NrWaluty];
 
-                decimal cenaZakupu = 0.0m;
-
-                cenaZakupu = Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO;
+                decimal cenaZakupu = Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO;
                 // The FIFO purchase price is converted to the line currency with the export rate
                 // and rounded to two places. For example, 43.05 / 4.30 = 10.0116, which becomes
                 // 10.01.
@@ -917,9 +915,7 @@ namespace SelroTro.FormatkiOgolne
                     }
                 }
 
-                decimal cena_zakupu = 0.0m;
-
-                cena_zakupu = Math.Round(Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO / KursExportowy.ZwrocKursyExportowe()[Artk.NrWaluty], 2, MidpointRounding.AwayFromZero);
+                decimal cena_zakupu = Math.Round(Artykul.Magazyny[Artykul.NrMagazynu].CenaZakupuFIFO / KursExportowy.ZwrocKursyExportowe()[Artk.NrWaluty], 2, MidpointRounding.AwayFromZero);
                 // The same purchase price as PrzeliczMarze shows the margin on: the line's own
                 // once it is issued or has a delivery picked.
                 if (rodzaj_dokumentu.IndexOfAny(new char[] { 'K', 'T' }) == -1 && objpoz != null && ((objpoz.StatusSp == "W" && !proforma) || objpoz.HasDeliveryBeenPicked))
@@ -1170,7 +1166,7 @@ namespace SelroTro.FormatkiOgolne
                 if (rbZwrot.Checked == true)
                 {
 
-                    SelroTro.MotoCls.LokalizacjaZwroty[] listaLokalizacji;
+                    LokalizacjaZwroty[] listaLokalizacji;
 
                     if( edIlosc.Value > 0)
                     {
@@ -1212,9 +1208,8 @@ namespace SelroTro.FormatkiOgolne
                             return;
                         }
 
-                        SelroTro.MotoCls.LokalizacjaZwroty[] listaLokalizacji;
-                        int res = 0;
-                        res = zw_pozycje.UpdatePozycjiNaWz(PositionId, cena, vat, nuDiscount.Value, edIlosc.Value, nazwa, (cbSztywnaCena.Checked) ? 'T' : 'N', docel, CLUzytkownik.Uzytkownik.Uzyt_id, (int)CLOgolne.SposobPodsumowania, false, out listaLokalizacji);
+                        LokalizacjaZwroty[] listaLokalizacji;
+                        int res = zw_pozycje.UpdatePozycjiNaWz(PositionId, cena, vat, nuDiscount.Value, edIlosc.Value, nazwa, (cbSztywnaCena.Checked) ? 'T' : 'N', docel, CLUzytkownik.Uzytkownik.Uzyt_id, (int)CLOgolne.SposobPodsumowania, false, out listaLokalizacji);
 
                         if (res == -1)
                         {
@@ -1240,10 +1235,9 @@ namespace SelroTro.FormatkiOgolne
                             return;
                         }
 
-                        SelroTro.MotoCls.LokalizacjaZwroty[] listaLokalizacji;
+                        LokalizacjaZwroty[] listaLokalizacji;
 
-                        int res = -1;
-                        res = zw_zwrotnica.SkasujPozycjeWZ(new int[] { objpoz.PozId }, new int[] { objpoz.DokspId }, objpoz.DokmagId, (int)CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, false, out listaLokalizacji);
+                        int res = zw_zwrotnica.SkasujPozycjeWZ(new int[] { objpoz.PozId }, new int[] { objpoz.DokspId }, objpoz.DokmagId, (int)CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, false, out listaLokalizacji);
 
                         if (res == -1)
                         {
@@ -1734,12 +1728,12 @@ namespace SelroTro.FormatkiOgolne
 
         }
 
-        private void DiscountRangeVisible(bool visi)
+        private void DiscountRangeVisible(bool widoczne)
         {
-            label8.Visible = visi;
-            label9.Visible = visi;
-            lbMaxDiscountRange.Visible = visi;
-            lbMinDiscountRange.Visible = visi;
+            label8.Visible = widoczne;
+            label9.Visible = widoczne;
+            lbMaxDiscountRange.Visible = widoczne;
+            lbMinDiscountRange.Visible = widoczne;
         }
 
         /// <summary>
