@@ -149,20 +149,20 @@ namespace SelroTro.FormatkiOgolne
             // Without loaded details (a failed load) there is nothing to show.
             if (slownik_zmian == null) return;
 
-            Dictionary<string, string> akt_rekord2 = null;
+            Dictionary<string, string> cofniety_rekord = null;
             if (akt_rekord != null)
             {
                 // The rewind works on a copy, so akt_rekord stays the current state and every call
                 // starts from it.
-                akt_rekord2 = new Dictionary<string, string>(akt_rekord);
+                cofniety_rekord = new Dictionary<string, string>(akt_rekord);
             }
             else
             {
-                akt_rekord2 = new Dictionary<string, string>();
+                cofniety_rekord = new Dictionary<string, string>();
             }
 
             //przewijamy historię zmian i cofamy rekord do wskazanego miejsca
-            if (akt_rekord2.Count > 0)
+            if (cofniety_rekord.Count > 0)
             {
                 // The loop walks events from newest to oldest, writes each one's old value back
                 // and stops at the selected event. That leaves the record as it was right after
@@ -180,8 +180,8 @@ namespace SelroTro.FormatkiOgolne
                         {
                             // Values are stored as "stara|nowa", so index 0 is the old value.
                             string[] wart = zmiany[nazwa].Split('|');
-                            if (akt_rekord2.ContainsKey(nazwa))
-                                akt_rekord2[nazwa] = wart[0];
+                            if (cofniety_rekord.ContainsKey(nazwa))
+                                cofniety_rekord[nazwa] = wart[0];
                         }
                     }
                 }
@@ -190,9 +190,9 @@ namespace SelroTro.FormatkiOgolne
             //wypełniamy szczegóły pokazując zmiany i stan aktualny
             tvSzczegoly.BeginUpdate();
             tvSzczegoly.Items.Clear();
-            Dictionary<string, string> zmiany2 = slownik_zmian[hist_id];
+            Dictionary<string, string> zmiany_zdarzenia = slownik_zmian[hist_id];
             int i = 0;
-            foreach (string nazwa in zmiany2.Keys)
+            foreach (string nazwa in zmiany_zdarzenia.Keys)
             {
                 i++;
                 Color kolor;
@@ -202,13 +202,13 @@ namespace SelroTro.FormatkiOgolne
                     kolor = Color.Gainsboro;
                 else
                     kolor = Color.AliceBlue;
-                string[] wartosci = zmiany2[nazwa].Split('|');
+                string[] wartosci = zmiany_zdarzenia[nazwa].Split('|');
                 // "\n" is dropped and "\r" becomes a space, so "a\r\nb" shows as "a b".
                 string wart_stara = wartosci[0].Replace("\n", "").Replace("\r", " ");
                 string wart_nowa = wartosci[1].Replace("\n", "").Replace("\r", " ");
                 // PESEL values are masked on both sides unless the user has the "KWP" right. The
                 // field name match ignores case.
-                if (!ObiektyDanych.CLAkcja.SprawdzPrawo("KWP") && nazwa.ToLower() == "pesel")
+                if (!CLAkcja.SprawdzPrawo("KWP") && nazwa.ToLower() == "pesel")
                 {
                     wart_stara = "***********";
                     wart_nowa = "***********";
@@ -255,37 +255,37 @@ namespace SelroTro.FormatkiOgolne
 
                 // The old value goes in a child row under the new one, in blue, and Expand below
                 // keeps it visible.
-                ContainerListViewItem item2 = item.Items.Add(Teksty.ZwrocTekst(137) + ":");
+                ContainerListViewItem item_stara = item.Items.Add(Teksty.ZwrocTekst(137) + ":");
                 if (nazwa.ToLower() == "uzyt_id")
                 {
                     ListaUzyt.DefaultView.RowFilter = "uzyt_id=" + wart_stara.ToInt();
                     if (ListaUzyt.DefaultView.Count > 0)
                     {
-                        item2.SubItems[1].Text = ListaUzyt.DefaultView[0]["nazwisko_imie"].ToString();
+                        item_stara.SubItems[1].Text = ListaUzyt.DefaultView[0]["nazwisko_imie"].ToString();
                     }
                     else
                     {
-                        item2.SubItems[1].Text = "brak (" + wart_stara + ")"; 
+                        item_stara.SubItems[1].Text = "brak (" + wart_stara + ")"; 
                     }
                 }
                 else if (nazwa == "Typ" && wart_stara == "2" && tabela == "KONTRAHENT")
                 {
-                    item2.SubItems[1].Text = wart_stara + " (Tylko odbiorca)";
+                    item_stara.SubItems[1].Text = wart_stara + " (Tylko odbiorca)";
                 }
                 else if (nazwa == "Typ" && wart_stara == "6" && tabela == "KONTRAHENT")
                 {
-                    item2.SubItems[1].Text = wart_stara + " (Warsztat)";
+                    item_stara.SubItems[1].Text = wart_stara + " (Warsztat)";
                 }
                 else
                 {
-                    item2.SubItems[1].Text = wart_stara;
+                    item_stara.SubItems[1].Text = wart_stara;
                 }
-                item2.BackColor = kolor;
-                item2.ForeColor = Color.Blue;
+                item_stara.BackColor = kolor;
+                item_stara.ForeColor = Color.Blue;
                 entery = PoliczEntery(wart_stara);
                 if (entery > 1)
                 {
-                    item2.Height = 15 * entery;
+                    item_stara.Height = 15 * entery;
                 }
 
                 item.Expand();
@@ -297,32 +297,32 @@ namespace SelroTro.FormatkiOgolne
             if (stan_aktualny)
             {
                 //pokazujemy informcję o bierzących danych
-                foreach (string nazwa in akt_rekord2.Keys)
+                foreach (string nazwa in cofniety_rekord.Keys)
                 {
-                    if (!zmiany2.ContainsKey(nazwa))
+                    if (!zmiany_zdarzenia.ContainsKey(nazwa))
                     {
                         ContainerListViewItem item = tvSzczegoly.Items.Add(nazwa[0].ToString().ToUpper() + nazwa.Substring(1));
                         if (nazwa.ToLower() == "uzyt_id")
                         {
-                            ListaUzyt.DefaultView.RowFilter = "uzyt_id=" + akt_rekord2[nazwa].ToInt();
+                            ListaUzyt.DefaultView.RowFilter = "uzyt_id=" + cofniety_rekord[nazwa].ToInt();
                             if (ListaUzyt.DefaultView.Count > 0)
                             {
                                 item.SubItems[1].Text = ListaUzyt.DefaultView[0]["nazwisko_imie"].ToString();
                             }
                             else
                             {
-                                item.SubItems[1].Text = "brak (" + akt_rekord2[nazwa] + ")";
+                                item.SubItems[1].Text = "brak (" + cofniety_rekord[nazwa] + ")";
                             }
                         }
-                        else if (!ObiektyDanych.CLAkcja.SprawdzPrawo("KWP") && nazwa.ToLower() == "pesel")
+                        else if (!CLAkcja.SprawdzPrawo("KWP") && nazwa.ToLower() == "pesel")
                         {
                             item.SubItems[1].Text = "***********";
                         }
                         else
                         {
-                            item.SubItems[1].Text = akt_rekord2[nazwa];
+                            item.SubItems[1].Text = cofniety_rekord[nazwa];
                         }
-                        int entery = PoliczEntery(akt_rekord2[nazwa]);
+                        int entery = PoliczEntery(cofniety_rekord[nazwa]);
                         if (entery > 1)
                         {
                             item.Height = 15 * entery;
