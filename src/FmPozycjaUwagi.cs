@@ -25,10 +25,10 @@ namespace SelroTro.FormatkiOgolne
             lbIlosc.Text = Teksty.ZwrocTekst(234);
             lbUwagi.Text = Teksty.ZwrocTekst(770);
             lbPrefiksOpis.Text = Teksty.ZwrocTekst(722);
-            lbNazwaOpis.Text = SelroTro.Ogolne.ProfiResource.Nazwa;
+            lbNazwaOpis.Text = ProfiResource.Nazwa;
             lbKontrahentOpis.Text = Teksty.ZwrocTekst(188);
-            btAnuluj.Text = SelroTro.Ogolne.ProfiResource.Anuluj;
-            btZapisz.Text = SelroTro.Ogolne.ProfiResource.Zapisz;
+            btAnuluj.Text = ProfiResource.Anuluj;
+            btZapisz.Text = ProfiResource.Zapisz;
             lbUtworzylOpis.Text = Teksty.ZwrocTekst(417) + ":";
             this.Text = Teksty.ZwrocTekst(539);
 
